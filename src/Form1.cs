@@ -13,6 +13,9 @@ namespace garvedex
         public Form1()
         {
             InitializeComponent();
+            Load += Form1_Load;
+            MouseDown += Form1_MouseDown;
+            MouseMove += Form1_MouseMove;
         }
 
         public delegate void jieshule(bool YesOrNo);
@@ -139,7 +142,7 @@ namespace garvedex
                     if(Microsoft.VisualBasic.Interaction.MsgBox("版本有更新，是否更到最新版本",Microsoft.VisualBasic.MsgBoxStyle.OkCancel,"提示")==Microsoft.VisualBasic.MsgBoxResult.Ok)
                     {
                                
-                        Form1.jieshule d = jieshu;
+                        Form1.jieshule d = jieshulebox;
                         this.Invoke(d, new object[] { true });
                 }
             }
@@ -259,6 +262,7 @@ namespace garvedex
                         Module1.uname = Conversions.ToString(loginName);
                         this.Hide();
                         
+                        My.MyProject.Forms.Form2.FormClosing += Form2_FormClosing;
                         My.MyProject.Forms.Form2.Show();//关闭登录，调用程序主界面进入程序。
 
                     }
