@@ -1,7 +1,7 @@
 // Stand-in for the vendor's site, www.keywordsoft.example, which the program calls. It listens on
 // port 80 of the address that the name points at (a hosts-file line points it at this machine).
-// Start: mono server.exe [LATEST_VERSION] [ACCOUNTS_FILE]; the version defaults to the program's own
-// (2016-08-02), the accounts to accounts.txt beside server.exe, one a line: name|password|locked.
+// Start: mono server.exe [LATEST_VERSION]; the version defaults to the program's own (2016-08-02).
+// The accounts come from accounts.txt beside server.exe, one a line: name|password|locked.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,9 +13,8 @@ class Server
     static void Main(string[] args)
     {
         string latest = args.Length > 0 ? args[0] : "2016-08-02";
-        string file = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "accounts.txt");
         var accounts = new Dictionary<string, string[]>();
-        foreach (string line in File.ReadAllLines(file))
+        foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "accounts.txt")))
         {
             string[] fields = line.Split('|');
             if (fields.Length == 3)
