@@ -81,6 +81,13 @@ namespace garvedex
                     pswd.Text = Conversions.ToString(NewLateBinding.LateIndexGet(setArray, new object[] { 1 }, null));
                     CheckBox1.Checked = Conversions.ToBoolean(NewLateBinding.LateIndexGet(setArray, new object[] { 2 }, null));
                 }
+            }
+            catch (System.Exception ex)
+            {
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, "提示");
+            }
+            try
+            {
 
 
                System.Threading.Thread newThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(state => yanzheng()));
@@ -104,6 +111,8 @@ namespace garvedex
 
             string user = System.Web.HttpUtility.UrlEncode("garvedex", System.Text.Encoding.GetEncoding("utf-8"));
             getsoftyzcode = "2016-08-02";
+            try
+            {
 
             object post = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("Msxml2.ServerXMLHTTP", ""));
             object url = "http://www.keywordsoft.example/checkves.php?Version=" + user + "&ves=" + getsoftyzcode + "";
@@ -136,6 +145,11 @@ namespace garvedex
                 System.Windows.Forms.Application.DoEvents();
             }
             get = RuntimeHelpers.GetObjectValue(Module1.BytesToBstr(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(post, null, "responseBody", new object[0], null, null, null))));
+            }
+            catch (System.Exception)
+            {
+                return;
+            }
             if (!(Strings.InStr(Conversions.ToString(get), "yes", CompareMethod.Binary) == 0))
             {
                 System.Threading.Thread.Sleep(1000);

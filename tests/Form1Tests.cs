@@ -29,17 +29,22 @@ namespace garvedex.Tests
             Ui.Site.Stop();
         }
 
-        [Fact]
-        public void Start_opens_the_window_with_the_remembered_account()
+        [Theory]
+        [InlineData("demo|demo123|true", "demo123", false)]
+        [InlineData("demo", "", true)] //a short settings file is reported, and the version check still runs
+        public void Start_opens_the_window_with_the_remembered_account(string saved, string password, bool reported)
         {
-            File.WriteAllText(SystemTxt, "demo|demo123|true");
+            File.WriteAllText(SystemTxt, saved);
             Ui.WithForm(form =>
             {
                 Assert.True(form.Visible);
                 Assert.Equal(new Size(600, 400), form.BackgroundImage.Size);
                 Assert.Equal("demo", form.username.Text);
-                Assert.Equal("demo123", form.pswd.Text);
-                Assert.True(form.CheckBox1.Checked);
+                Assert.Equal(password, form.pswd.Text);
+                Assert.Equal(!reported, form.CheckBox1.Checked);
+                Assert.Equal(reported, Ui.StartMessage != null);
+                Assert.True(Ui.Site.Logged("checkves.php"));
+                Assert.True(form.Timer1.Enabled);
             });
         }
 
@@ -114,9 +119,9 @@ namespace garvedex.Tests
         [Fact]
         public void Login_without_the_site_says_it_failed()
         {
+            Ui.Site.Stop(); //the version check at start fails too, and the window stays
             Ui.WithForm(form =>
             {
-                Ui.Site.Stop();
                 form.username.Text = "demo";
                 form.pswd.Text = "demo123";
                 Assert.Equal("登录出错!", Ui.Answer(DialogResult.OK, () => Ui.Raise(form.PictureBox3, "OnClick", EventArgs.Empty)));
