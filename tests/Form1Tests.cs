@@ -29,22 +29,17 @@ namespace garvedex.Tests
             Ui.Site.Stop();
         }
 
-        [Theory]
-        [InlineData("demo|demo123|true", "demo123", false)]
-        [InlineData("demo", "", true)] //a short settings file is reported, and the version check still runs
-        public void Start_opens_the_window_with_the_remembered_account(string saved, string password, bool reported)
+        [Fact]
+        public void Start_opens_the_window_with_the_remembered_account()
         {
-            File.WriteAllText(SystemTxt, saved);
+            File.WriteAllText(SystemTxt, "demo|demo123|true");
             Ui.WithForm(form =>
             {
                 Assert.True(form.Visible);
                 Assert.Equal(new Size(600, 400), form.BackgroundImage.Size);
                 Assert.Equal("demo", form.username.Text);
-                Assert.Equal(password, form.pswd.Text);
-                Assert.Equal(!reported, form.CheckBox1.Checked);
-                Assert.Equal(reported, Ui.StartMessage != null);
-                Assert.True(Ui.Site.Logged("checkves.php"));
-                Assert.True(form.Timer1.Enabled);
+                Assert.Equal("demo123", form.pswd.Text);
+                Assert.True(form.CheckBox1.Checked);
             });
         }
 

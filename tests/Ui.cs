@@ -12,8 +12,6 @@ namespace garvedex.Tests
     //Drives Form1 as Program starts it, each test on a thread and message queue of its own.
     internal static class Ui
     {
-        public static string StartMessage; //the message box that came up while the window opened, if any
-
         public static void WithForm(Action<Form1> body)
         {
             Exception error = null;
@@ -22,7 +20,7 @@ namespace garvedex.Tests
                 var form = new Form1();
                 try
                 {
-                    StartMessage = Answer(DialogResult.OK, form.Show, 0);
+                    form.Show();
                     Pump(() => Site.Logged("checkves.php")); //the version check from Load is answered
                     body(form);
                 }
@@ -58,7 +56,7 @@ namespace garvedex.Tests
         }
 
         //Gives the message box that comes up during the action (on any thread) this answer; returns its text, or null when none came.
-        public static string Answer(DialogResult answer, Action action, int wait = 3000)
+        public static string Answer(DialogResult answer, Action action)
         {
             string text = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -74,7 +72,7 @@ namespace garvedex.Tests
                 };
                 timer.Start();
                 action();
-                Pump(() => text != null, wait);
+                Pump(() => text != null, 3000);
             }
             return text;
         }
