@@ -123,13 +123,12 @@ namespace garvedex
 					10000,
 					30000
 				}, null, null, null, true);
-            object[] array = new object[] { "POST", RuntimeHelpers.GetObjectValue(url), false };
-            object[] arg = array;
-            bool[] array2 = new bool[] { false, true, false };
-            NewLateBinding.LateCall(post, null, "Open", arg, null, null, array2, true);
-            if (array2[1])
+            object[] openArgs = new object[] { "POST", RuntimeHelpers.GetObjectValue(url), false };
+            bool[] copyBack = new bool[] { false, true, false };
+            NewLateBinding.LateCall(post, null, "Open", openArgs, null, null, copyBack, true);
+            if (copyBack[1])
             {
-                url = RuntimeHelpers.GetObjectValue(array[1]);
+                url = RuntimeHelpers.GetObjectValue(openArgs[1]);
             }
             NewLateBinding.LateCall(post, null, "send", new object[0], null, null, null, true);
             starttime = DateAndTime.Now;
@@ -235,13 +234,12 @@ namespace garvedex
 					10000,
 					30000
 				}, null, null, null, true);
-                    object[] array = new object[] { "POST", RuntimeHelpers.GetObjectValue(url), false };
-                    object[] arg = array;
-                    bool[] array2 = new bool[] { false, true, false };
-                    NewLateBinding.LateCall(post, null, "Open", arg, null, null, array2, true);
-                    if (array2[1])
+                    object[] openArgs = new object[] { "POST", RuntimeHelpers.GetObjectValue(url), false };
+                    bool[] copyBack = new bool[] { false, true, false };
+                    NewLateBinding.LateCall(post, null, "Open", openArgs, null, null, copyBack, true);
+                    if (copyBack[1])
                     {
-                        url = RuntimeHelpers.GetObjectValue(array[1]);
+                        url = RuntimeHelpers.GetObjectValue(openArgs[1]);
                     }
                     NewLateBinding.LateCall(post, null, "send", new object[0], null, null, null, true);
                     startTime = DateAndTime.Now;
