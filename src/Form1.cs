@@ -72,11 +72,11 @@ namespace garvedex
                 Module1.maccode = Strings.Replace(Strings.Trim(Conversions.ToString(getmac)), ":", "-", 1, -1, CompareMethod.Binary);
                 if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\system.txt"))
                 {
-                    object vhost;
+                    object savedAccount;
                     object setArray;
-                    vhost = My.MyProject.Computer.FileSystem.ReadAllText(System.Windows.Forms.Application.StartupPath + "\\system.txt");
+                    savedAccount = My.MyProject.Computer.FileSystem.ReadAllText(System.Windows.Forms.Application.StartupPath + "\\system.txt");
                     //存储历史文件名用setArray数组来存
-                    setArray = Strings.Split(Conversions.ToString(vhost), "|", -1, CompareMethod.Binary);
+                    setArray = Strings.Split(Conversions.ToString(savedAccount), "|", -1, CompareMethod.Binary);
                     username.Text = Conversions.ToString(NewLateBinding.LateIndexGet(setArray, new object[] { 0 }, null));
                     pswd.Text = Conversions.ToString(NewLateBinding.LateIndexGet(setArray, new object[] { 1 }, null));
                     CheckBox1.Checked = Conversions.ToBoolean(NewLateBinding.LateIndexGet(setArray, new object[] { 2 }, null));
@@ -105,7 +105,7 @@ namespace garvedex
         public void yanzheng()
         {
             string getsoftyzcode;
-            object get;
+            object reply;
             object starttime;
             object endtime;
 
@@ -138,18 +138,18 @@ namespace garvedex
 
                 if (DateAndTime.DateDiff("s", RuntimeHelpers.GetObjectValue(starttime), RuntimeHelpers.GetObjectValue(endtime), FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1) > 10L)
                 {
-                    get = "";
+                    reply = "";
                     return;
                 }
                 System.Windows.Forms.Application.DoEvents();
             }
-            get = RuntimeHelpers.GetObjectValue(Module1.BytesToBstr(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(post, null, "responseBody", new object[0], null, null, null))));
+            reply = RuntimeHelpers.GetObjectValue(Module1.BytesToBstr(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(post, null, "responseBody", new object[0], null, null, null))));
             }
             catch (System.Exception)
             {
                 return;
             }
-            if (!(Strings.InStr(Conversions.ToString(get), "yes", CompareMethod.Binary) == 0))
+            if (!(Strings.InStr(Conversions.ToString(reply), "yes", CompareMethod.Binary) == 0))
             {
                 System.Threading.Thread.Sleep(1000);
                     if(Microsoft.VisualBasic.Interaction.MsgBox("版本有更新，是否更到最新版本",Microsoft.VisualBasic.MsgBoxStyle.OkCancel,"提示")==Microsoft.VisualBasic.MsgBoxResult.Ok)
@@ -187,8 +187,8 @@ namespace garvedex
             object setArray;
             object startTime;
             object endTime;
-            object dels;
-            object get;
+            object reply;
+            object status;
             object loginName;
             object password;
             object user;
@@ -248,28 +248,28 @@ namespace garvedex
                         endTime = DateAndTime.Now;
                         if (DateAndTime.DateDiff("s", RuntimeHelpers.GetObjectValue(startTime), RuntimeHelpers.GetObjectValue(endTime), FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1) > 10L)
                         {
-                            dels = "";
+                            reply = "";
                             return;
                         }
                         System.Windows.Forms.Application.DoEvents();
                     }
-                    dels = RuntimeHelpers.GetObjectValue(Module1.BytesToBstr(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(post, null, "responseBody", new object[0], null, null, null))));
-                    setArray = Strings.Split(Conversions.ToString(dels), "|", -1, CompareMethod.Binary);
-                    get = RuntimeHelpers.GetObjectValue(NewLateBinding.LateIndexGet(setArray, new object[] { 0 }, null));
+                    reply = RuntimeHelpers.GetObjectValue(Module1.BytesToBstr(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(post, null, "responseBody", new object[0], null, null, null))));
+                    setArray = Strings.Split(Conversions.ToString(reply), "|", -1, CompareMethod.Binary);
+                    status = RuntimeHelpers.GetObjectValue(NewLateBinding.LateIndexGet(setArray, new object[] { 0 }, null));
                     Module1.logintime = RuntimeHelpers.GetObjectValue(NewLateBinding.LateIndexGet(setArray, new object[] { 1 }, null));
-                    if (Operators.CompareString(Conversions.ToString(get), "1", false) == 0)
+                    if (Operators.CompareString(Conversions.ToString(status), "1", false) == 0)
                     {
                         Interaction.MsgBox("用户名或密码错误!", MsgBoxStyle.OkOnly, "提示");
                         return;
                     }
-                    if (Operators.CompareString(Conversions.ToString(get), "3", false) == 0)
+                    if (Operators.CompareString(Conversions.ToString(status), "3", false) == 0)
                     {
                         Interaction.MsgBox("当前用户已被锁定!", MsgBoxStyle.OkOnly, "提示");
                         return;
                     }
 
 
-                    if (Operators.CompareString(Conversions.ToString(get), "7", false) == 0)
+                    if (Operators.CompareString(Conversions.ToString(status), "7", false) == 0)
                     {
                         Module1.uname = Conversions.ToString(loginName);
                         this.Hide();
