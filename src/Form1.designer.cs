@@ -214,21 +214,21 @@ namespace garvedex
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value1 = new EventHandler(PictureBox4_MouseEnter);
-                EventHandler value2 = new EventHandler(PictureBox4_Click);
-                EventHandler value3 = new EventHandler(PictureBox4_MouseLeave);
+                EventHandler mouseEnter = new EventHandler(PictureBox4_MouseEnter);
+                EventHandler click = new EventHandler(PictureBox4_Click);
+                EventHandler mouseLeave = new EventHandler(PictureBox4_MouseLeave);
                 if (withEventsField_PictureBox4 != null)
                 {
-                    withEventsField_PictureBox4.MouseEnter -= value1;
-                    withEventsField_PictureBox4.Click -= value2;
-                    withEventsField_PictureBox4.MouseLeave -= value3;
+                    withEventsField_PictureBox4.MouseEnter -= mouseEnter;
+                    withEventsField_PictureBox4.Click -= click;
+                    withEventsField_PictureBox4.MouseLeave -= mouseLeave;
                 }
                 withEventsField_PictureBox4 = value;
                 if (withEventsField_PictureBox4 != null)
                 {
-                    withEventsField_PictureBox4.MouseEnter += value1;
-                    withEventsField_PictureBox4.Click += value2;
-                    withEventsField_PictureBox4.MouseLeave += value3;
+                    withEventsField_PictureBox4.MouseEnter += mouseEnter;
+                    withEventsField_PictureBox4.Click += click;
+                    withEventsField_PictureBox4.MouseLeave += mouseLeave;
                 }
             }
         }
@@ -243,15 +243,15 @@ namespace garvedex
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value1 = new EventHandler(PictureBox3_Click);
+                EventHandler click = new EventHandler(PictureBox3_Click);
                 if (withEventsField_PictureBox3 != null)
                 {
-                    withEventsField_PictureBox3.Click -= value1;
+                    withEventsField_PictureBox3.Click -= click;
                 }
                 withEventsField_PictureBox3 = value;
                 if (withEventsField_PictureBox3 != null)
                 {
-                    withEventsField_PictureBox3.Click += value1;
+                    withEventsField_PictureBox3.Click += click;
                 }
             }
         }
@@ -266,21 +266,21 @@ namespace garvedex
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value1 = new EventHandler(PictureBox2_MouseLeave);
-                EventHandler value2 = new EventHandler(PictureBox2_MouseEnter);
-                EventHandler value3 = new EventHandler(PictureBox2_Click);
+                EventHandler mouseLeave = new EventHandler(PictureBox2_MouseLeave);
+                EventHandler mouseEnter = new EventHandler(PictureBox2_MouseEnter);
+                EventHandler click = new EventHandler(PictureBox2_Click);
                 if (withEventsField_PictureBox2 != null)
                 {
-                    withEventsField_PictureBox2.MouseLeave -= value1;
-                    withEventsField_PictureBox2.MouseEnter -= value2;
-                    withEventsField_PictureBox2.Click -= value3;
+                    withEventsField_PictureBox2.MouseLeave -= mouseLeave;
+                    withEventsField_PictureBox2.MouseEnter -= mouseEnter;
+                    withEventsField_PictureBox2.Click -= click;
                 }
                 withEventsField_PictureBox2 = value;
                 if (withEventsField_PictureBox2 != null)
                 {
-                    withEventsField_PictureBox2.MouseLeave += value1;
-                    withEventsField_PictureBox2.MouseEnter += value2;
-                    withEventsField_PictureBox2.Click += value3;
+                    withEventsField_PictureBox2.MouseLeave += mouseLeave;
+                    withEventsField_PictureBox2.MouseEnter += mouseEnter;
+                    withEventsField_PictureBox2.Click += click;
                 }
             }
         }
@@ -295,21 +295,21 @@ namespace garvedex
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value1 = new EventHandler(PictureBox1_MouseLeave);
-                EventHandler value2 = new EventHandler(PictureBox1_MouseEnter);
-                EventHandler value3 = new EventHandler(PictureBox1_Click);
+                EventHandler mouseLeave = new EventHandler(PictureBox1_MouseLeave);
+                EventHandler mouseEnter = new EventHandler(PictureBox1_MouseEnter);
+                EventHandler click = new EventHandler(PictureBox1_Click);
                 if (withEventsField_PictureBox1 != null)
                 {
-                    withEventsField_PictureBox1.MouseLeave -= value1;
-                    withEventsField_PictureBox1.MouseEnter -= value2;
-                    withEventsField_PictureBox1.Click -= value3;
+                    withEventsField_PictureBox1.MouseLeave -= mouseLeave;
+                    withEventsField_PictureBox1.MouseEnter -= mouseEnter;
+                    withEventsField_PictureBox1.Click -= click;
                 }
                 withEventsField_PictureBox1 = value;
                 if (withEventsField_PictureBox1 != null)
                 {
-                    withEventsField_PictureBox1.MouseLeave += value1;
-                    withEventsField_PictureBox1.MouseEnter += value2;
-                    withEventsField_PictureBox1.Click += value3;
+                    withEventsField_PictureBox1.MouseLeave += mouseLeave;
+                    withEventsField_PictureBox1.MouseEnter += mouseEnter;
+                    withEventsField_PictureBox1.Click += click;
                 }
             }
         }
@@ -324,15 +324,15 @@ namespace garvedex
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                LinkLabelLinkClickedEventHandler value1 = new LinkLabelLinkClickedEventHandler(LinkLabel1_LinkClicked);
+                LinkLabelLinkClickedEventHandler linkClicked = new LinkLabelLinkClickedEventHandler(LinkLabel1_LinkClicked);
                 if (withEventsField_LinkLabel1 != null)
                 {
-                    withEventsField_LinkLabel1.LinkClicked -= value1;
+                    withEventsField_LinkLabel1.LinkClicked -= linkClicked;
                 }
                 withEventsField_LinkLabel1 = value;
                 if (withEventsField_LinkLabel1 != null)
                 {
-                    withEventsField_LinkLabel1.LinkClicked += value1;
+                    withEventsField_LinkLabel1.LinkClicked += linkClicked;
                 }
             }
         }
